@@ -1,0 +1,65 @@
+namespace PriviZo.Functions.Photos
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class TransmitItem : UserControl
+    {
+        /// <summary>
+        /// One row in the transfer list, showing a file name, an image and a progress bar.
+        /// </summary>
+        private Image m_Image;
+        private long m_TotalTransfersSize;
+        private IContainer components = null;
+        private Label lblFileName;
+        private PictureBox pboxFileImage;
+
+        [Category("ndEvents")]
+        public event EventHandler CancelClick;
+
+        public string btnText
+        {
+            set => 
+                this.btnCancel.Text = value;
+        }
+
+        public Image Image =>
+            this.m_Image;
+
+        /// <summary>
+        /// Reads the progress bar's current value, not m_TotalTransfersSize.
+        /// </summary>
+        public long TotalTransfersSize =>
+            this.ProgressUp.Value;
+
+        /// <summary>
+        /// Clicks on the row, the label, the picture or the progress bar all raise the same two
+        /// events, so the whole row acts as one click target.
+        /// </summary>
+        private void Item_Click(object sender, EventArgs e)
+        {
+            this.OnButton1Click(e);
+            base.OnClick(e);
+        }
+
+        private void Label_Click(object sender, EventArgs e)
+        {
+            this.OnButton1Click(e);
+            base.OnClick(e);
+        }
+
+        private void Picture_Click(object sender, EventArgs e)
+        {
+            this.OnButton1Click(e);
+            base.OnClick(e);
+        }
+
+        private void Progress_Click(object sender, EventArgs e)
+        {
+            this.OnButton1Click(e);
+            base.OnClick(e);
+        }
+    }
+}
