@@ -1,0 +1,10 @@
+namespace PriviZo.Functions.Photos
+{
+    public partial class ImageListGuidListView
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+    }
+}
