@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using ImageEdit;
-using IPhone;
 namespace PriviZo.Functions.FileManager {
     public partial class FindReplace : Form {
     private System.Windows.Forms.TabControl tab_Contain;
@@ -43,8 +41,76 @@ namespace PriviZo.Functions.FileManager {
     {
         this.SetTabControlPanel();
     }
-       
+    private void btn_ReplaceOne_Click(object sender, System.EventArgs e)
+    {
+        this.Replace();
     }
+    /// <summary>
+    /// The dialog works on the editor's RichTextBox that is handed in.
+    /// </summary>
+    public FindReplace(System.Windows.Forms.RichTextBox richTextBox)
+    {
+        this.InitializeComponent();
+        this.richTextBox = richTextBox;
+        this.SetTabControlPanel();
+    }
+    /// <summary>
+    /// Selects the next occurrence of the find text from the selection on, downwards or upwards,
+    /// case ignored. With an empty find text or no match the selection stays as it was.
+    /// </summary>
+    private void FindText()
+    {
+        string text = this.cbo_Find.Text;
+        if (text.Length == 0)
+            return;
+        int index;
+        if (this.rdb_Down.Checked)
+            index = this.richTextBox.Find(text, this.richTextBox.SelectionStart + this.richTextBox.SelectionLength, RichTextBoxFinds.None);
+        else
+            index = this.richTextBox.Find(text, 0, this.richTextBox.SelectionStart, RichTextBoxFinds.Reverse);
+        if (index < 0)
+            return;
+        this.richTextBox.Select(index, text.Length);
+        this.richTextBox.ScrollToCaret();
+    }
+    /// <summary>
+    /// Replaces the selection when it is the find text, then finds the next one.
+    /// </summary>
+    private void Replace()
+    {
+        if (this.cbo_Find.Text.Length > 0 && string.Equals(this.richTextBox.SelectedText, this.cbo_Find.Text, StringComparison.CurrentCultureIgnoreCase))
+            this.richTextBox.SelectedText = this.cbo_Replace.Text;
+        this.FindText();
+    }
+    private void ReplaceAll()
+    {
+        string text = this.cbo_Find.Text;
+        if (text.Length == 0)
+            return;
+        int index = 0;
+        while (index < this.richTextBox.TextLength && (index = this.richTextBox.Find(text, index, RichTextBoxFinds.None)) >= 0)
+        {
+            this.richTextBox.Select(index, text.Length);
+            this.richTextBox.SelectedText = this.cbo_Replace.Text;
+            index += this.cbo_Replace.Text.Length;
+        }
+    }
+    /// <summary>
+    /// Moves the controls that both tabs share onto the tab now shown; the replace buttons show
+    /// only on the Replace tab.
+    /// </summary>
+    private void SetTabControlPanel()
+    {
+        TabPage page = this.tab_Contain.SelectedTab;
+        page.Controls.Add(this.cbo_Find);
+        page.Controls.Add(this.gpb_Direction);
+        page.Controls.Add(this.pnl_Control);
+        this.btn_ReplaceOne.Visible = page == this.tap_Replace;
+        this.btn_ReplaceAll.Visible = page == this.tap_Replace;
+    }
+    }
+
+public delegate void FileChangedCallBack(string fileName, string iPath);
 
 public class FileWatcher
 {
