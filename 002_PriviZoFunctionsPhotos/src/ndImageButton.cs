@@ -1,8 +1,5 @@
 namespace PriviZo.Functions.Photos
 {
-    using ndTools;
-    using ndUtility;
-    using ndUtility.Collection;
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
@@ -36,6 +33,14 @@ namespace PriviZo.Functions.Photos
             this.m_MouseDownImage = mdImage;
             this.m_MouseEnterImage = meImage;
             this.m_ndBackImage = bgImage;
+        }
+
+        /// <summary>
+        /// Raises MouseClick; the owner calls it when a press is released on the button.
+        /// </summary>
+        public void OnMouseClick(MouseEventArgs e)
+        {
+            this.MouseClick?.Invoke(this, e);
         }
 
         /// <summary>
