@@ -19,6 +19,17 @@ namespace PriviZo.Functions.Photos
         [Category("ndEvents")]
         public event EventHandler CancelClick;
 
+        [Category("ndEvents")]
+        public event EventHandler Button1Click;
+
+        public TransmitItem(string fileName, Image image)
+        {
+            this.InitializeComponent();
+            this.lblFileName.Text = fileName;
+            this.m_Image = image;
+            this.pboxFileImage.Image = image;
+        }
+
         public string btnText
         {
             set => 
@@ -42,6 +53,25 @@ namespace PriviZo.Functions.Photos
         {
             this.OnButton1Click(e);
             base.OnClick(e);
+        }
+
+        /// <summary>
+        /// A click on the row itself goes to Item_Click, whose base.OnClick raises Click without
+        /// coming back here.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            this.Item_Click(this, e);
+        }
+
+        protected virtual void OnButton1Click(EventArgs e)
+        {
+            this.Button1Click?.Invoke(this, e);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.CancelClick?.Invoke(this, e);
         }
 
         private void Label_Click(object sender, EventArgs e)
