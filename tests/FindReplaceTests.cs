@@ -30,6 +30,13 @@ public class FindReplaceTests : IDisposable
 
     void Press(string button) => Get<Button>(button).PerformClick();
 
+    void OnReplaceTab(string find, string replace)
+    {
+        Get<TabControl>("tab_Contain").SelectedIndex = 1;
+        Get<ComboBox>("cbo_Find").Text = find;
+        Get<ComboBox>("cbo_Replace").Text = replace;
+    }
+
     [Fact]
     public void FindNextGoesDownThenUpIgnoringCaseAndStopsAtTheEnds()
     {
@@ -50,9 +57,7 @@ public class FindReplaceTests : IDisposable
     [Fact]
     public void ReplaceFindsFirstThenReplacesTheSelectionAndFindsTheNext()
     {
-        Get<TabControl>("tab_Contain").SelectedIndex = 1;
-        Get<ComboBox>("cbo_Find").Text = "fox";
-        Get<ComboBox>("cbo_Replace").Text = "cat";
+        OnReplaceTab("fox", "cat");
         Press("btn_ReplaceOne");
         Assert.Equal("fox one Fox two fox", editor.Text);
         Press("btn_ReplaceOne");
@@ -63,9 +68,7 @@ public class FindReplaceTests : IDisposable
     [Fact]
     public void ReplaceAllReplacesEveryOccurrenceEvenWhenTheReplacementHoldsTheFindText()
     {
-        Get<TabControl>("tab_Contain").SelectedIndex = 1;
-        Get<ComboBox>("cbo_Find").Text = "fox";
-        Get<ComboBox>("cbo_Replace").Text = "foxes";
+        OnReplaceTab("fox", "foxes");
         Press("btn_ReplaceAll");
         Assert.Equal("foxes one foxes two foxes", editor.Text);
     }
@@ -73,8 +76,7 @@ public class FindReplaceTests : IDisposable
     [Fact]
     public void AnEmptyFindTextLeavesTextAndSelectionAsTheyWere()
     {
-        Get<TabControl>("tab_Contain").SelectedIndex = 1;
-        Get<ComboBox>("cbo_Replace").Text = "cat";
+        OnReplaceTab("", "cat");
         editor.Select(4, 3);
         Press("btn_FindNext");
         Press("btn_ReplaceOne");
