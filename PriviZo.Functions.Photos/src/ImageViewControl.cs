@@ -22,7 +22,7 @@ namespace PriviZo.Functions.Photos
         private Point lastPoint;
         private Point LocProMousePoint;
         private int oldValue;
-        private Point imgLoaction = new Point(0, 0);
+        private Point imgLocation = new Point(0, 0);
         /// <summary>
         /// The zoom factor, where 1 means original size.
         /// </summary>
@@ -56,7 +56,7 @@ namespace PriviZo.Functions.Photos
         private List<Image> m_CurrViewImageList;
         private Image m_Image;
         private int rech;
-        private bool isBusyReStar;
+        private bool isBusyRestart;
         private int mCurTopIndex;
         private bool mIsAblumLoaded;
         private BackgroundWorker mBackgroundWorker;
@@ -67,7 +67,7 @@ namespace PriviZo.Functions.Photos
         private ImageListGuidListView lsvImageGuideView;
         private System.Windows.Forms.Timer hideTime;
         private object OBJhide = new object();
-        private System.Windows.Forms.Timer VisbleTime;
+        private System.Windows.Forms.Timer VisibleTime;
         private object objvis = new object();
         private ImageList mImagelistAlbum;
         /// <summary>
@@ -154,7 +154,7 @@ namespace PriviZo.Functions.Photos
 
         private void imgButtonExit_MouseClick(object sender, MouseEventArgs e)
         {
-            this.CLoseViewForm();
+            this.CloseViewForm();
         }
 
         private void imgButtonZoomIn_OnMouseClick(object sender, EventArgs e)
@@ -288,7 +288,7 @@ namespace PriviZo.Functions.Photos
             base.OnMouseMove(e);
             if (this.currMouseDown)
             {
-                this.imgLoaction.Offset(e.X - this.lastPoint.X, e.Y - this.lastPoint.Y);
+                this.imgLocation.Offset(e.X - this.lastPoint.X, e.Y - this.lastPoint.Y);
                 this.lastPoint = e.Location;
                 base.Invalidate();
             }
@@ -301,7 +301,7 @@ namespace PriviZo.Functions.Photos
             new Rectangle(0, 0, base.ClientSize.Width, this.tBarImageOper.Top);
 
         private RectangleF PictureBounds =>
-            new RectangleF(this.imgLoaction, new SizeF(this.m_Image.Width * this.rate, this.m_Image.Height * this.rate));
+            new RectangleF(this.imgLocation, new SizeF(this.m_Image.Width * this.rate, this.m_Image.Height * this.rate));
 
         private void InitParameter()
         {
@@ -333,7 +333,7 @@ namespace PriviZo.Functions.Photos
         {
             Rectangle area = this.PictureArea;
             RectangleF bounds = this.PictureBounds;
-            this.imgLoaction = new Point(area.X + ((int) (area.Width - bounds.Width) / 2), area.Y + ((int) (area.Height - bounds.Height) / 2));
+            this.imgLocation = new Point(area.X + ((int) (area.Width - bounds.Width) / 2), area.Y + ((int) (area.Height - bounds.Height) / 2));
         }
 
         private void ZoomIn()
@@ -460,7 +460,7 @@ namespace PriviZo.Functions.Photos
             }
         }
 
-        private void CLoseViewForm()
+        private void CloseViewForm()
         {
             if (this.m_Image != null)
             {
