@@ -73,7 +73,7 @@ namespace PriviZo.Functions.Photos
         /// <summary>
         /// Thumbnail size of 64 by 64 pixels.
         /// </summary>
-        public Size ImageSize = new Size(0x40, 0x40);
+        public Size ImageSize = new Size(64, 64);
         private object imgAddOBJ = new object();
         private const int WM_VSCROLL = 0x115;
         private const int SB_TOP = 6;

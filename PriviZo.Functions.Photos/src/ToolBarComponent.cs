@@ -19,7 +19,7 @@ namespace PriviZo.Functions.Photos
         private ndImageButton imgButton = new ndImageButton();
         private bool isClick;
         public List<ndImageButton> ImageButtonList = new List<ndImageButton>();
-        public Size ImageButtonSize = new Size(0x40, 0x40);
+        public Size ImageButtonSize = new Size(64, 64);
         private IContainer components = null;
 
         public ToolBarComponent()
