@@ -7,6 +7,9 @@ namespace PriviZo.Functions.Photos
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// Thumbnail strip list view, double buffered so updates do not flicker.
+    /// </summary>
     [ToolboxBitmap(typeof(ListView))]
     public partial class ImageListGuidListView : ListView
     {
@@ -17,9 +20,6 @@ namespace PriviZo.Functions.Photos
         private const int SB_VERT = 1;
         private IContainer components;
 
-        /// <summary>
-        /// Thumbnail strip list view, double buffered so updates do not flicker.
-        /// </summary>
         public ImageListGuidListView()
         {
             this.InitializeComponent();

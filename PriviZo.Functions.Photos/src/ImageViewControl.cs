@@ -12,12 +12,12 @@ namespace PriviZo.Functions.Photos
     using System.Timers;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// A viewer that shows one large image at a zoom factor, with a thumbnail strip and a button
+    /// toolbar.
+    /// </summary>
     public partial class ImageViewControl : UserControl
     {
-        /// <summary>
-        /// State for a viewer that shows one large image at a zoom factor, with a thumbnail strip
-        /// and a button toolbar.
-        /// </summary>
         private int count;
         private Point lastPoint;
         private Point LocProMousePoint;

@@ -9,12 +9,12 @@ namespace PriviZo.Functions.Photos
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// Panel that draws and hit-tests a list of ndImageButton items. ImageButtonSize defaults
+    /// to 64 by 64 pixels.
+    /// </summary>
     public partial class ToolBarComponent : Panel
     {
-        /// <summary>
-        /// Panel that draws and hit-tests a list of ndImageButton items. ImageButtonSize defaults
-        /// to 64 by 64 pixels.
-        /// </summary>
         private ndImageButton currImageButton;
         private ndImageButton imgButton = new ndImageButton();
         private bool isClick;

@@ -5,11 +5,11 @@ namespace PriviZo.Functions.Photos
     using System.Drawing;
     using System.Windows.Forms;
 
+    /// <summary>
+    /// One row in the transfer list, showing a file name, an image and a progress bar.
+    /// </summary>
     public partial class TransmitItem : UserControl
     {
-        /// <summary>
-        /// One row in the transfer list, showing a file name, an image and a progress bar.
-        /// </summary>
         private Image m_Image;
         private long m_TotalTransfersSize;
         private IContainer components = null;
